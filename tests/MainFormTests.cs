@@ -54,6 +54,7 @@ namespace JSCompiler.Tests
             Assert.AreEqual(1, nodes.Count);
             Assert.AreEqual("js", nodes[0].Text);
             Assert.AreEqual("Folder", nodes[0].Tag);
+            Assert.AreEqual(2, nodes[0].Nodes.Count);
             Assert.AreEqual(new[] { "a.js", "b.js" }, new[] { nodes[0].Nodes[0].Text, nodes[0].Nodes[1].Text });
             Assert.AreEqual(new[] { "File", "File" }, new[] { nodes[0].Nodes[0].Tag, nodes[0].Nodes[1].Tag });
         }
