@@ -241,11 +241,19 @@ namespace JSCompiler
                 process.Start();
                 process.WaitForExit();
 
-                this.compileSuccessNodes.Add(fileNode);
+                // java exits with a nonzero code when the compiler reports an error.
+                IList<TreeNode> resultNodes = process.ExitCode == 0 ? this.compileSuccessNodes : this.compileErrorNodes;
+                lock (resultNodes)
+                {
+                    resultNodes.Add(fileNode);
+                }
             }
             catch (Exception)
             {
-                this.compileErrorNodes.Add(fileNode);
+                lock (this.compileErrorNodes)
+                {
+                    this.compileErrorNodes.Add(fileNode);
+                }
             }
             finally
             {
@@ -254,23 +262,26 @@ namespace JSCompiler
                     process.Close();
                     process.Dispose();
                 }
-                //更新压缩进度
-                this.CompiledCount = this.compileSuccessNodes.Count + this.compileErrorNodes.Count;
-                // Each file runs on its own pool thread, so the last thread to finish is the one
-                // whose count reaches the total. The flag keeps merge and endHandle to a single
-                // run.
-                if (this.CompiledCount.Equals(this.CompileFileCount) && !this.isCompileComplete)
+                // Each file runs on its own pool thread, so the count, the flag and the progress
+                // are updated under one lock, and the last thread to finish is the one whose count
+                // reaches the total. The flag keeps merge and endHandle to a single run.
+                lock (this.compileSuccessNodes)
                 {
-                    this.isCompileComplete = true;
-                    if (Setting.CurrentSetting.IsMerge)
+                    //更新压缩进度
+                    this.CompiledCount = this.compileSuccessNodes.Count + this.compileErrorNodes.Count;
+                    if (this.CompiledCount.Equals(this.CompileFileCount) && !this.isCompileComplete)
                     {
-                        // Only successfully compiled nodes are merged, in the order they finished.
-                        this.merge(Setting.CurrentSetting.MergeFilePath, this.compileSuccessNodes);
+                        this.isCompileComplete = true;
+                        if (Setting.CurrentSetting.IsMerge)
+                        {
+                            // Only successfully compiled nodes are merged, in the order they finished.
+                            this.merge(Setting.CurrentSetting.MergeFilePath, this.compileSuccessNodes);
+                        }
+                        this.endHandle();
                     }
-                    this.endHandle();
+                    // Called after endHandle, so the progress bar also shows the final count.
+                    this.updateProcessRate(this.CompiledCount);
                 }
-                // Called after endHandle, so the progress bar also shows the final count.
-                this.updateProcessRate(this.CompiledCount);
             }
         }
 
@@ -306,12 +317,18 @@ namespace JSCompiler
                     fileStream = fileInfo.Create();
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             StreamWriter writer = fileStream == null ? null : new StreamWriter(fileStream);
             if (writer == null)
             {
+                // Nothing can be merged, so the temporary files are deleted.
+                foreach (TreeNode fileNode in fileNodes)
+                {
+                    File.Delete(string.Format("{0}{1}", fileNode.Name, ".compiled.bak"));
+                }
                 return;
             }
             foreach (TreeNode fileNode in fileNodes)
@@ -415,15 +432,17 @@ namespace JSCompiler
         /// </summary>
         /// <param name="baseNode">父节点</param>
         /// <param name="fileInfos">文件实例列表</param>
-        private void addFileInfosToTree(TreeNode baseNode, FileInfo[] fileInfos)
+        /// <param name="folderInfo">文件所在的文件夹，为空时取第一个文件的文件夹</param>
+        private void addFileInfosToTree(TreeNode baseNode, FileInfo[] fileInfos, DirectoryInfo folderInfo = null)
         {
-            if (fileInfos == null || fileInfos.Length < 1)
+            // A folder with no .js files of its own is still added when deeper folders hold some.
+            if (fileInfos == null || (fileInfos.Length < 1 && (folderInfo == null || folderInfo.GetFiles("*.js", SearchOption.AllDirectories).Length < 1)))
             {
                 return;
             }
             // All files passed in share one folder. This holds for a multi-select dialog and for
             // GetFiles on one directory.
-            DirectoryInfo folderInfo = fileInfos[0].Directory;
+            folderInfo = folderInfo == null ? fileInfos[0].Directory : folderInfo;
             // The folder is searched across the whole tree, so a folder added earlier is reused
             // rather than duplicated.
             TreeNode folderNode = this.findTreeNode(null, folderInfo.FullName);
@@ -466,7 +485,7 @@ namespace JSCompiler
                 {
                     foreach (DirectoryInfo childFolderInfo in childFodlerInfos)
                     {
-                        this.addFileInfosToTree(folderNode, childFolderInfo.GetFiles("*.js"));
+                        this.addFileInfosToTree(folderNode, childFolderInfo.GetFiles("*.js"), childFolderInfo);
                     }
                 }
             }

@@ -63,14 +63,20 @@ namespace JSCompiler.Tests
         public void Add_AutoAddFolderNestsSubfolderFiles()
         {
             this.WriteFile("js/sub/c.js", "var c = 1;\n");
+            this.WriteFile("js/none/deep/d.js", "var d = 1;\n");
             this.Get<RadioButton>("rbtn_settingAutoAddFolderYes").Checked = true;
 
             this.Add("js/a.js");
 
-            TreeNode subNode = this.Get<TreeView>("tv_files").Nodes[0].Nodes[1];
+            TreeView tree = this.Get<TreeView>("tv_files");
+            TreeNode subNode = tree.Nodes[0].Nodes.Find(this.PathOf("js/sub"), false)[0];
             Assert.AreEqual("sub", subNode.Text);
             Assert.AreEqual("Folder", subNode.Tag);
             Assert.AreEqual("c.js", subNode.Nodes[0].Text);
+            // A folder with no .js files of its own still leads to the deeper ones.
+            TreeNode[] deepNodes = tree.Nodes.Find(this.PathOf("js/none/deep/d.js"), true);
+            Assert.AreEqual(1, deepNodes.Length);
+            Assert.AreEqual("js\\none\\deep\\d.js", deepNodes[0].FullPath);
         }
 
         [Test]
@@ -102,6 +108,19 @@ namespace JSCompiler.Tests
             StringAssert.Contains("---END SUM(2) SUCCEED(2) ERROR(0) ", this.Get<RichTextBox>("txt_log").Text);
             Assert.IsTrue(this.Get<Button>("btn_compile").Enabled);
             Assert.IsTrue(this.Get<Button>("btn_add").Enabled);
+        }
+
+        [Test]
+        public void Compile_SyntaxErrorIsLoggedAsError()
+        {
+            this.WriteFile("js/bad.js", "function ( {\n");
+            this.Add("js/a.js", "js/bad.js");
+
+            this.Compile(2);
+
+            string log = this.Get<RichTextBox>("txt_log").Text;
+            StringAssert.Contains("ERROR : js\\bad.js\n", log);
+            StringAssert.Contains("---END SUM(2) SUCCEED(1) ERROR(1) ", log);
         }
 
         [Test]
