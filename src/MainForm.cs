@@ -391,7 +391,7 @@ namespace JSCompiler
             this.CompiledCount = 0;
             // The total must be set before compileList queues work, because compile() compares
             // against it. The setter also resets the progress bar to 0 of the total.
-            this.CompileFileCount = this.getFileCount((TreeNode)null);
+            this.CompileFileCount = this.getFileCount(null);
             this.txt_log.AppendText(string.Format("---BEGIN SUM({0}) TIME({1})---\n", this.CompileFileCount, DateTime.Now.ToString()));
 
             // Disabled so the tree and settings are not changed while pool threads are still
