@@ -208,8 +208,8 @@ namespace JSCompiler
                 {
                     // Inserts the suffix before the last dot, e.g. "a.js" with ".min" gives
                     // "a.min.js".
-                    int weizhi = fileNode.Text.LastIndexOf('.');
-                    compiledFileName = string.Format("{0}{1}{2}", fileNode.Text.Substring(0, weizhi), Setting.CurrentSetting.SuffixText, fileNode.Text.Substring(weizhi));
+                    int dotIndex = fileNode.Text.LastIndexOf('.');
+                    compiledFileName = string.Format("{0}{1}{2}", fileNode.Text.Substring(0, dotIndex), Setting.CurrentSetting.SuffixText, fileNode.Text.Substring(dotIndex));
                 }
             }
             else
@@ -480,10 +480,10 @@ namespace JSCompiler
             // deeper levels, nesting each under its parent node.
             if (Setting.CurrentSetting.IsAutoAddFolder)
             {
-                DirectoryInfo[] childFodlerInfos = folderInfo.GetDirectories();
-                if (childFodlerInfos != null && childFodlerInfos.Length > 0)
+                DirectoryInfo[] childFolderInfos = folderInfo.GetDirectories();
+                if (childFolderInfos != null && childFolderInfos.Length > 0)
                 {
-                    foreach (DirectoryInfo childFolderInfo in childFodlerInfos)
+                    foreach (DirectoryInfo childFolderInfo in childFolderInfos)
                     {
                         this.addFileInfosToTree(folderNode, childFolderInfo.GetFiles("*.js"), childFolderInfo);
                     }
@@ -598,9 +598,9 @@ namespace JSCompiler
         /// <param name="args"></param>
         private void updateLogInvoke(params object[] args)
         {
-            foreach (TreeNode erroNode in this.compileErrorNodes)
+            foreach (TreeNode errorNode in this.compileErrorNodes)
             {
-                this.txt_log.AppendText(string.Format("ERROR : {0}\n", erroNode.FullPath));
+                this.txt_log.AppendText(string.Format("ERROR : {0}\n", errorNode.FullPath));
             }
             this.txt_log.AppendText(string.Format("---END SUM({0}) SUCCEED({1}) ERROR({2}) TIME({3})---\n", this.CompileFileCount, this.compileSuccessNodes.Count, this.compileErrorNodes.Count, DateTime.Now.ToString()));
         }
